@@ -14,8 +14,6 @@ namespace Dorlaren.TOZ34 {
         /// </summary>
         internal static new ManualLogSource Logger;
 
-        public TOZ34Plugin() {}
-
         private void Awake() {
             Logger = base.Logger;
             LoadAssets();
