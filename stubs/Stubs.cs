@@ -40,7 +40,7 @@ namespace HarmonyLib {
 
 namespace OtherLoader {
     public static class OtherLoader {
-        public static void RegisterDirectLoad(string folderPath, string guid, string dependancy, string loadFirst, string loadAny, string loadLast) {
+        public static void RegisterDirectLoad(string folderPath, string guid, string dependency, string loadFirst, string loadAny, string loadLast) {
             foreach (var name in new[] { loadFirst, loadAny, loadLast }) {
                 if (name != "") {
                     Console.WriteLine(System.IO.Path.Combine(folderPath, name));
